@@ -21,10 +21,9 @@ public class Core : MonoBehaviour
 			yield break;
 		}
 		// Newlines and semicolons both separate entries, e.g. "s=host:port;x=1".
-		string[] arr = www.data.Replace("\n", ";").Split(";"[0]);
+		string[] array = www.data.Replace("\n", ";").Split(";"[0]);
 		string[] tip = null;
 		int ap = 0;
-		string[] array = arr;
 		for (int k = System.Convert.ToInt32(array.Length); ap < k; ap++)
 		{
 			if(RuntimeServices.EqualityOperator(array[ap], string.Empty))
