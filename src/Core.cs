@@ -23,8 +23,7 @@ public class Core : MonoBehaviour
 		// Newlines and semicolons both separate entries, e.g. "s=host:port;x=1".
 		string[] array = www.data.Replace("\n", ";").Split(";"[0]);
 		string[] tip = null;
-		int ap = 0;
-		for (int k = System.Convert.ToInt32(array.Length); ap < k; ap++)
+		for (int ap = 0; ap < array.Length; ap++)
 		{
 			if(RuntimeServices.EqualityOperator(array[ap], string.Empty))
 			{
@@ -55,9 +54,8 @@ public class Core : MonoBehaviour
 			{
 				return;
 			}
-			int ap = 0;
 			HostData[] array = data;
-			for (int k = System.Convert.ToInt32(array.Length); ap < k; ap++)
+			for (int ap = 0; ap < array.Length; ap++)
 			{
 				// Only servers with at least one connected player count as active.
 				if(array[ap].connectedPlayers > 0)
